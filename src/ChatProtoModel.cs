@@ -71,6 +71,16 @@ namespace Belbenix.Communication
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name="ChatMessage")]
+	public partial class ChatMessage : global::ProtoBuf.IExtensible
+	{
+		public ChatMessage() {}
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
 
 	[global::ProtoBuf.ProtoContract(Name=@"PresenceStatus")]
 	public enum PresenceStatus
