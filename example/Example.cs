@@ -4,7 +4,7 @@ using System.IO;
 using Belbenix.Communication;
 using ProtoBuf;
 
-var request = new SendMessageRequest { msg = new ChatMessage(), roomId = args.Length > 0 ? args[0] : "lobby", originGwId = -1 };
+var request = new SendMessageRequest { msg = new ChatMessage(), roomId = args[0], originGwId = -1 };
 var stream = new MemoryStream();
 Serializer.Serialize(stream, request);
 Console.WriteLine(BitConverter.ToString(stream.ToArray()));
