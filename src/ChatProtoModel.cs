@@ -34,7 +34,7 @@ namespace Belbenix.Communication
 				// Only acts when the flag disagrees with the field. Setting true stores the
 				// getter's fallback ("" or -1), so the field becomes present with that value;
 				// setting false nulls it so it is not written.
-				if (value == (_roomId == null)) _roomId = value ? this.roomId : (string)null;
+				if (value == (_roomId == null)) _roomId = value ? this.roomId : null;
 			}
 		}
 		private bool ShouldSerializeroomId() { return roomIdSpecified; }
